@@ -175,7 +175,7 @@ namespace GifGenerator
 
             // The name carries the time to the second, e.g. 14:05:09 gives "140509", so two runs
             // in the same second write the same file.
-            string newPicFile = Application.StartupPath + "\\\\prirevik" + DateTime.Now.ToString("HHmmss") + ".gif"; 
+            string newPicFile = Path.Combine(Application.StartupPath, "prirevik" + DateTime.Now.ToString("HHmmss") + ".gif");
             AnimatedGifEncoder e2 = new AnimatedGifEncoder();
             e2.Start(newPicFile); //开始写入图片到GIF文件
             e2.SetDelay(trackBarTime.Value); //跳转时间设置
@@ -307,7 +307,7 @@ namespace GifGenerator
         {
             //现在取出运行路径
             string sRunPath = Application.StartupPath;
-            string fileName = sRunPath + "\\\\update.exe";   //文件名
+            string fileName = Path.Combine(sRunPath, "update.exe");   //文件名
 
             // The rename has to run before update.exe is started, because a running executable
             // cannot be replaced.
@@ -351,8 +351,8 @@ namespace GifGenerator
             bool bOriginFile = File.Exists(sFileName);  //检测是否有原文件。
 
             string sRunPath = Application.StartupPath;
-            string fileMain = sRunPath + "\\" + sFileName;
-            string fileNew = sRunPath + "\\" + sFileNew;
+            string fileMain = Path.Combine(sRunPath, sFileName);
+            string fileNew = Path.Combine(sRunPath, sFileNew);
 
             if (!bOriginFile)
             {
