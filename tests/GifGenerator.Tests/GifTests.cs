@@ -15,9 +15,9 @@ namespace GifGenerator.Tests
         {
             foreach (string old in Directory.GetFiles(Application.StartupPath, "prirevik*.gif"))
                 File.Delete(old);
-            string folder = Main.NewFolder();
-            Form1 form = Main.Open();
-            form.Drop(Main.Picture(folder, "1.png", 40, 30), Main.Picture(folder, "2.png", 20, 50));
+            string folder = Harness.NewFolder();
+            Form1 form = Harness.Open();
+            form.Drop(Harness.Picture(folder, "1.png", 40, 30), Harness.Picture(folder, "2.png", 20, 50));
             form.Get<TrackBar>("trackBarTime").Value = 500;
 
             using (Dialogs dialogs = new Dialogs())
@@ -45,7 +45,7 @@ namespace GifGenerator.Tests
         [Fact]
         public void GenerateWithNoPicturesDoesNothing()
         {
-            Form1 form = Main.Open();
+            Form1 form = Harness.Open();
             using (Dialogs dialogs = new Dialogs())
             {
                 form.Call("btnGifGenerator_Click");
@@ -58,14 +58,14 @@ namespace GifGenerator.Tests
         [Fact]
         public void ClickOnPreviewSavesItWhereTheDialogSays()
         {
-            Form1 form = Main.Open();
+            Form1 form = Harness.Open();
             using (Dialogs dialogs = new Dialogs())
             {
                 form.Call("PictureBoxGif_Click");
                 Assert.Empty(dialogs.Seen);
             }
 
-            string target = Path.Combine(Main.NewFolder(), "copy.gif");
+            string target = Path.Combine(Harness.NewFolder(), "copy.gif");
             Directory.CreateDirectory(Path.GetDirectoryName(target));
             form.Get<PictureBox>("PictureBoxGif").Image = new Bitmap(30, 20);
             using (new Dialogs(dialog =>

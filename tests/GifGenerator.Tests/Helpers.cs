@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using GifGenerator;
 using Xunit;
 
 // Forms made on several threads at once crashed libgdiplus under Mono: one test at a time.
@@ -14,7 +13,7 @@ using Xunit;
 namespace GifGenerator.Tests
 {
     /// <summary>Reaches Form1's own handlers and controls, as its designer wires them.</summary>
-    internal static class Main
+    internal static class Harness
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 

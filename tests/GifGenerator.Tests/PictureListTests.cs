@@ -17,12 +17,12 @@ namespace GifGenerator.Tests
         [Fact]
         public void DropAddsFolderPicturesAndSubfoldersOnlyWhenTicked()
         {
-            string folder = Main.NewFolder();
-            string wide = Main.Picture(folder, "wide.JPG", 400, 300);
-            string tall = Main.Picture(folder, "tall.png", 300, 600);
+            string folder = Harness.NewFolder();
+            string wide = Harness.Picture(folder, "wide.JPG", 400, 300);
+            string tall = Harness.Picture(folder, "tall.png", 300, 600);
             File.WriteAllText(Path.Combine(folder, "notes.txt"), "not a picture");
-            string inner = Main.Picture(Path.Combine(folder, "sub"), "inner.bmp", 10, 10);
-            Form1 form = Main.Open();
+            string inner = Harness.Picture(Path.Combine(folder, "sub"), "inner.bmp", 10, 10);
+            Form1 form = Harness.Open();
 
             form.Drop(folder);
             List<string> paths = form.Get<List<string>>("gListPictures");
@@ -41,15 +41,15 @@ namespace GifGenerator.Tests
         [Fact]
         public void DropStopsAtAPictureThatDoesNotLoad()
         {
-            string folder = Main.NewFolder();
+            string folder = Harness.NewFolder();
             string broken = Path.Combine(folder, "broken.png");
-            string first = Main.Picture(folder, "first.png", 20, 20);
+            string first = Harness.Picture(folder, "first.png", 20, 20);
             File.WriteAllText(broken, "not a picture");
-            Form1 form = Main.Open();
+            Form1 form = Harness.Open();
 
             using (Dialogs dialogs = new Dialogs())
             {
-                form.Drop(first, broken, Main.Picture(folder, "last.png", 20, 20));
+                form.Drop(first, broken, Harness.Picture(folder, "last.png", 20, 20));
                 Assert.Single(dialogs.Seen);
             }
             Assert.Equal(new[] { "1" }, Numbers(form));
@@ -60,7 +60,7 @@ namespace GifGenerator.Tests
         [Fact]
         public void SliderSetsTheIntervalLabel()
         {
-            Form1 form = Main.Open();
+            Form1 form = Harness.Open();
             form.Get<TrackBar>("trackBarTime").Value = 500;
             form.Call("trackBarTime_Scroll");
             Assert.Equal("图片切换间隔时间:500ms", form.Get<Label>("lblTime").Text);
@@ -70,9 +70,9 @@ namespace GifGenerator.Tests
         [Fact]
         public void DeleteRemovesTheSelectedPictureAndRenumbers()
         {
-            string folder = Main.NewFolder();
-            string[] files = { Main.Picture(folder, "1.png", 10, 10), Main.Picture(folder, "2.png", 20, 20), Main.Picture(folder, "3.png", 30, 30) };
-            Form1 form = Main.Open();
+            string folder = Harness.NewFolder();
+            string[] files = { Harness.Picture(folder, "1.png", 10, 10), Harness.Picture(folder, "2.png", 20, 20), Harness.Picture(folder, "3.png", 30, 30) };
+            Form1 form = Harness.Open();
             form.Drop(files);
 
             form.Call("btnDeleteSelectedPic_Click");
@@ -90,9 +90,9 @@ namespace GifGenerator.Tests
         [Fact]
         public void ClearEmptiesListsAndPreview()
         {
-            string folder = Main.NewFolder();
-            Form1 form = Main.Open();
-            form.Drop(Main.Picture(folder, "1.png", 10, 10), Main.Picture(folder, "2.png", 20, 20));
+            string folder = Harness.NewFolder();
+            Form1 form = Harness.Open();
+            form.Drop(Harness.Picture(folder, "1.png", 10, 10), Harness.Picture(folder, "2.png", 20, 20));
             form.Get<PictureBox>("PictureBoxGif").Image = new Bitmap(10, 10);
 
             form.Call("btnClearAllPic_Click");

@@ -16,7 +16,7 @@ namespace GifGenerator.Tests
             File.Delete(log);
             File.Copy(Path.Combine(folder, "stand-in", "update.exe"), Path.Combine(folder, "update.exe.new"), true);
 
-            Main.Open().Close();
+            Harness.Open().Close();
 
             Assert.False(File.Exists(Path.Combine(folder, "update.exe.new")));
             Assert.True(File.Exists(Path.Combine(folder, "update.exe")));
