@@ -117,12 +117,17 @@ namespace GifGenerator
                     }
 
                     this.gListThumbnailPic.Add(new Bitmap(bThumbnailPic)); 
+                    // Only the copies are kept; disposing the loaded picture frees its file.
+                    bSourcePic.Dispose();
+                    bThumbnailPic.Dispose();
                 }
                 catch (Exception ex)
                 {
-                    // The first file that cannot load shows its message and ends the loop; the
-                    // paths after it get no bitmap or thumbnail.
+                    // The first file that cannot load shows its message, leaves the path list and
+                    // ends the loop; the paths after it get no bitmap or thumbnail until the next
+                    // rebuild.
                     MessageBox.Show(ex.Message);
+                    this.gListPictures.Remove(filePath);
                     break; 
                 }
             }//foreach End,搞定了图片列表
@@ -152,6 +157,7 @@ namespace GifGenerator
             }
             listViewPictures.EndUpdate();
 
+            this.PictureBoxGif.Image?.Dispose();
             this.PictureBoxGif.Image = null; 
         }//DisplayImagesInListView() End
 
@@ -166,6 +172,7 @@ namespace GifGenerator
             if (startCount <= 0)
                 return; 
 
+            this.PictureBoxGif.Image?.Dispose();
             this.PictureBoxGif.Image = null;
             btnGifGenerator.Enabled = false;
             btnGifGenerator.Text = "正在生成GIF ……"; 
@@ -176,23 +183,31 @@ namespace GifGenerator
             // The name carries the time to the second, e.g. 14:05:09 gives "140509", so two runs
             // in the same second write the same file.
             string newPicFile = Path.Combine(Application.StartupPath, "prirevik" + DateTime.Now.ToString("HHmmss") + ".gif");
-            AnimatedGifEncoder e2 = new AnimatedGifEncoder();
-            e2.Start(newPicFile); //开始写入图片到GIF文件
-            e2.SetDelay(trackBarTime.Value); //跳转时间设置
-            e2.SetRepeat(0); //循环次数，0为不休止            
-
-            for (int i = 0; i < startCount; ++i)
+            try
             {
-                e2.AddFrame(this.gListSourcePic.ElementAt(i));
+                AnimatedGifEncoder e2 = new AnimatedGifEncoder();
+                e2.Start(newPicFile); //开始写入图片到GIF文件
+                e2.SetDelay(trackBarTime.Value); //跳转时间设置
+                e2.SetRepeat(0); //循环次数，0为不休止            
+
+                for (int i = 0; i < startCount; ++i)
+                {
+                    e2.AddFrame(this.gListSourcePic.ElementAt(i));
+                }
+
+                e2.Finish(); //结束图片写入GIF文件操作
+
+                this.PictureBoxGif.Image = Image.FromFile(newPicFile);
+                // The preview takes the size of the first picture.
+                this.PictureBoxGif.Width = this.gListSourcePic.ElementAt(0).Width;
+                this.PictureBoxGif.Height = this.gListSourcePic.ElementAt(0).Height;
+                MessageBox.Show("GIF文件生成完成！ 文件存放在该软件文件夹里面。", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-
-            e2.Finish(); //结束图片写入GIF文件操作
-
-            this.PictureBoxGif.Image = Image.FromFile(newPicFile);
-            // The preview takes the size of the first picture.
-            this.PictureBoxGif.Width = this.gListSourcePic.ElementAt(0).Width;
-            this.PictureBoxGif.Height = this.gListSourcePic.ElementAt(0).Height;
-            MessageBox.Show("GIF文件生成完成！ 文件存放在该软件文件夹里面。", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            catch (Exception ex)
+            {
+                // A GIF that cannot be written shows its message; the button comes back either way.
+                MessageBox.Show(ex.Message);
+            }
 
             btnGifGenerator.Text = "开始生成";
             btnGifGenerator.Enabled = true;
@@ -239,6 +254,7 @@ namespace GifGenerator
             }
             this.listViewPictures.EndUpdate();
 
+            this.PictureBoxGif.Image?.Dispose();
             this.PictureBoxGif.Image = null; 
         }
 
@@ -262,6 +278,7 @@ namespace GifGenerator
             this.gListThumbnailPic.Clear();
             this.listViewPictures.Clear();
             this.imageList1.Images.Clear();
+            this.PictureBoxGif.Image?.Dispose();
             this.PictureBoxGif.Image = null; 
         }
 
@@ -343,12 +360,12 @@ namespace GifGenerator
             string sFileNew = sFileName + ".new";
 
             // Nothing is done unless an update.exe.new is waiting.
-            if (!File.Exists(sFileNew)) //如果没有新文件，那么直接退出
+            if (!File.Exists(Path.Combine(Application.StartupPath, sFileNew))) //如果没有新文件，那么直接退出
             {
                 return;
             }
 
-            bool bOriginFile = File.Exists(sFileName);  //检测是否有原文件。
+            bool bOriginFile = File.Exists(Path.Combine(Application.StartupPath, sFileName));  //检测是否有原文件。
 
             string sRunPath = Application.StartupPath;
             string fileMain = Path.Combine(sRunPath, sFileName);

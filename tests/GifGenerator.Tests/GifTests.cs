@@ -19,6 +19,21 @@ namespace GifGenerator.Tests
             Form1 form = Harness.Open();
             form.Drop(Harness.Picture(folder, "1.png", 40, 30), Harness.Picture(folder, "2.png", 20, 50));
             form.Get<TrackBar>("trackBarTime").Value = 500;
+            Button button = form.Get<Button>("btnGifGenerator");
+
+            // Folders standing where the GIF goes make the writing fail: a message, and the button back.
+            string[] taken = Enumerable.Range(0, 10).Select(s => Path.Combine(Application.StartupPath, "prirevik" + DateTime.Now.AddSeconds(s).ToString("HHmmss") + ".gif")).ToArray();
+            foreach (string path in taken)
+                Directory.CreateDirectory(path);
+            using (Dialogs dialogs = new Dialogs())
+            {
+                form.Call("btnGifGenerator_Click");
+                Assert.Single(dialogs.Seen);
+            }
+            foreach (string path in taken)
+                Directory.Delete(path);
+            Assert.True(button.Enabled);
+            Assert.Equal("开始生成", button.Text);
 
             using (Dialogs dialogs = new Dialogs())
             {
@@ -36,7 +51,6 @@ namespace GifGenerator.Tests
                 Assert.Equal(new Size(40, 30), image.Size);
             }
             Assert.Equal(2, form.Get<PictureBox>("PictureBoxGif").Image.GetFrameCount(FrameDimension.Time));
-            Button button = form.Get<Button>("btnGifGenerator");
             Assert.True(button.Enabled);
             Assert.Equal("开始生成", button.Text);
             form.Close();

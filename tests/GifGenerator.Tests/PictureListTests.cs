@@ -54,6 +54,15 @@ namespace GifGenerator.Tests
             }
             Assert.Equal(new[] { "1" }, Numbers(form));
             Assert.Single(form.Get<List<Bitmap>>("gListSourcePic"));
+
+            // The broken picture is gone from the list, so the next drop shows all the others.
+            using (Dialogs dialogs = new Dialogs())
+            {
+                form.Drop(Harness.Picture(folder, "next.png", 20, 20));
+                Assert.Empty(dialogs.Seen);
+            }
+            Assert.Equal(new[] { "1", "2", "3" }, Numbers(form));
+            Assert.DoesNotContain(broken, form.Get<List<string>>("gListPictures"));
             form.Close();
         }
 
