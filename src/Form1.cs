@@ -359,17 +359,17 @@ namespace GifGenerator
             //首先检查是否有新文件
             string sFileNew = sFileName + ".new";
 
+            string sRunPath = Application.StartupPath;
+            string fileMain = Path.Combine(sRunPath, sFileName);
+            string fileNew = Path.Combine(sRunPath, sFileNew);
+
             // Nothing is done unless an update.exe.new is waiting.
-            if (!File.Exists(Path.Combine(Application.StartupPath, sFileNew))) //如果没有新文件，那么直接退出
+            if (!File.Exists(fileNew)) //如果没有新文件，那么直接退出
             {
                 return;
             }
 
-            bool bOriginFile = File.Exists(Path.Combine(Application.StartupPath, sFileName));  //检测是否有原文件。
-
-            string sRunPath = Application.StartupPath;
-            string fileMain = Path.Combine(sRunPath, sFileName);
-            string fileNew = Path.Combine(sRunPath, sFileNew);
+            bool bOriginFile = File.Exists(fileMain);  //检测是否有原文件。
 
             if (!bOriginFile)
             {
