@@ -50,9 +50,7 @@ namespace GifGenerator
 
         private void AddPicFilesToListView(string sParaFile)
         {
-            bool bIncludeChild = false;
-            if (this.checkBoxIncludeChild.Checked)
-                bIncludeChild = true; 
+            bool bIncludeChild = this.checkBoxIncludeChild.Checked;
 
             string sSuffix = "";
 
@@ -297,7 +295,7 @@ namespace GifGenerator
 
             if (sfd.ShowDialog() == DialogResult.OK)//展示该对话框，并且等待直到点击“OK”按钮 
             {
-                string fileName = sfd.FileName.ToString();//获取用户选择的指定对话框中选中的文件名
+                string fileName = sfd.FileName;//获取用户选择的指定对话框中选中的文件名
 
                 if (fileName == "" || fileName == null)
                     return;
