@@ -183,17 +183,17 @@ namespace GifGenerator
             string newPicFile = Path.Combine(Application.StartupPath, "prirevik" + DateTime.Now.ToString("HHmmss") + ".gif");
             try
             {
-                AnimatedGifEncoder e2 = new AnimatedGifEncoder();
-                e2.Start(newPicFile); //开始写入图片到GIF文件
-                e2.SetDelay(trackBarTime.Value); //跳转时间设置
-                e2.SetRepeat(0); //循环次数，0为不休止            
+                AnimatedGifEncoder gifEncoder = new AnimatedGifEncoder();
+                gifEncoder.Start(newPicFile); //开始写入图片到GIF文件
+                gifEncoder.SetDelay(trackBarTime.Value); //跳转时间设置
+                gifEncoder.SetRepeat(0); //循环次数，0为不休止            
 
                 for (int i = 0; i < startCount; ++i)
                 {
-                    e2.AddFrame(this.gListSourcePic.ElementAt(i));
+                    gifEncoder.AddFrame(this.gListSourcePic.ElementAt(i));
                 }
 
-                e2.Finish(); //结束图片写入GIF文件操作
+                gifEncoder.Finish(); //结束图片写入GIF文件操作
 
                 this.PictureBoxGif.Image = Image.FromFile(newPicFile);
                 // The preview takes the size of the first picture.
