@@ -12,7 +12,6 @@ namespace GifGenerator.Tests
         {
             string folder = Application.StartupPath;
             string log = Path.Combine(folder, "update.log");
-            Directory.SetCurrentDirectory(folder);
             File.Delete(log);
             File.Copy(Path.Combine(folder, "stand-in", "update.exe"), Path.Combine(folder, "update.exe.new"), true);
 
